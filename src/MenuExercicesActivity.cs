@@ -1,0 +1,10 @@
+public class MenuExercicesActivity : Activity {
+
+	protected static Activity _instance;
+
+	public static MenuExercicesActivity instance {
+		get {
+			return (MenuExercicesActivity)getInstanceFromParent(typeof(MenuExercicesActivity).Name, ref _instance);
+		}
+	}
+}
